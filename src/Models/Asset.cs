@@ -1,0 +1,7 @@
+namespace DAL.Models
+{
+	public class Asset
+	{
+		public int ID { get; set; }
+	}
+}

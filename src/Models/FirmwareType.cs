@@ -1,0 +1,8 @@
+namespace DAL.Models
+{
+	public enum FirmwareType
+	{
+		Shirt,
+		ShirtOctopi
+	}
+}
