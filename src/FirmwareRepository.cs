@@ -91,14 +91,13 @@ namespace DAL
         /// </summary>
         /// <param name="type">Тип прошивки (<see cref="Models.FirmwareType"/>).</param>
         /// <returns>
-        /// Объект <see cref="Models.Firmware"/> или <c>null</c>, если прошивок выбранного типа нет.
+        /// Объект <see cref="Models.Firmware"/> или <c>null</c>, если неудалённых прошивок выбранного типа нет.
         /// </returns>
         public Models.Firmware LastFirmwareByType(Models.FirmwareType type)
         {
-            // Unlike the other queries, this one applies no Status filter, so a deleted firmware
-            // can come back as the newest of its type. The ordering comes before FirstOrDefault so
-            // that the first match by type is the one with the latest Created.
-            return DbSet.Include(c => c.Asset).OrderByDescending(c => c.Created).FirstOrDefault(c => (int)c.Type == (int)type);
+            // Deleted firmwares (status 1) are left out, as in All and Search. The ordering comes before
+            // FirstOrDefault so that the first match by type is the one with the latest Created.
+            return DbSet.Include(c => c.Asset).Where(c => (int)c.Status != 1).OrderByDescending(c => c.Created).FirstOrDefault(c => (int)c.Type == (int)type);
         }
     }
 }

@@ -71,9 +71,9 @@ public class FirmwareRepositoryTests : IDisposable
     }
 
     [Fact]
-    public void LastFirmwareByTypeIgnoresStatus()
+    public void LastFirmwareByTypeSkipsDeleted()
     {
-        Assert.Equal(4, repository.LastFirmwareByType(FirmwareType.ShirtOctopi).ID);
+        Assert.Equal(5, repository.LastFirmwareByType(FirmwareType.ShirtOctopi).ID);
         context.Firmwares.RemoveRange(context.Firmwares.Where(f => f.Type == FirmwareType.ShirtOctopi));
         context.SaveChanges();
         Assert.Null(repository.LastFirmwareByType(FirmwareType.ShirtOctopi));
