@@ -40,7 +40,7 @@ namespace DAL
             // The query is returned without being run, so each enumeration goes to the database
             // again. Callers can still add filters, and those are translated into SQL.
             return DbSet.Include(c => c.Asset)
-                .Where(c => isDeleted ? (int)c.Status == 1 : (int)c.Status != 1)
+                .Where(c => isDeleted ? c.Status == 1 : c.Status != 1)
                 .OrderByDescending(c => c.Created);
         }
 
@@ -55,8 +55,8 @@ namespace DAL
             // Only status 0 is kept here, while All and Search keep every status other than 1.
             // Records with any other status value therefore show up in those two methods but never
             // in this one.
-            return DbSet.Include(c => c.Asset).Where(c => (int)c.Status == 0)
-                .Where(c => (int)c.Type == (int)type)
+            return DbSet.Include(c => c.Asset).Where(c => c.Status == 0)
+                .Where(c => c.Type == type)
                 .OrderByDescending(c => c.Created);
         }
 
@@ -80,8 +80,8 @@ namespace DAL
             var id = search.ParseID();
 
             return DbSet.Include(c => c.Asset)
-                .Where(c => isDeleted ? (int)c.Status == 1 : (int)c.Status != 1)
-                .Where(c => c.ID == id || c.Version.ToString().ToLower().Contains(search.ToLower()))
+                .Where(c => isDeleted ? c.Status == 1 : c.Status != 1)
+                .Where(c => c.ID == id || c.Version.ToLower().Contains(search.ToLower()))
                 .OrderByDescending(c => c.Created);
         }
 
@@ -97,7 +97,7 @@ namespace DAL
         {
             // Deleted firmwares (status 1) are left out, as in All and Search. The ordering comes before
             // FirstOrDefault so that the first match by type is the one with the latest Created.
-            return DbSet.Include(c => c.Asset).Where(c => (int)c.Status != 1).OrderByDescending(c => c.Created).FirstOrDefault(c => (int)c.Type == (int)type);
+            return DbSet.Include(c => c.Asset).Where(c => c.Status != 1).OrderByDescending(c => c.Created).FirstOrDefault(c => c.Type == type);
         }
     }
 }
