@@ -16,10 +16,10 @@ namespace DAL
         /// <summary>
         /// Инициализирует репозиторий над контекстом базы данных.
         /// </summary>
-        /// <param name="sb">Контекст базы данных <see cref="HDContext"/>.</param>
-        protected BaseRepository(HDContext sb)
+        /// <param name="context">Контекст базы данных <see cref="HDContext"/>.</param>
+        protected BaseRepository(HDContext context)
         {
-            DbSet = sb.Set<T>();
+            DbSet = context.Set<T>();
         }
 
         /// <summary>

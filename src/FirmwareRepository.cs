@@ -12,8 +12,8 @@ namespace DAL
         /// <summary>
         /// Инициализирует новый экземпляр класса <see cref="FirmwareRepository"/>.
         /// </summary>
-        /// <param name="sb">Контекст базы данных <see cref="HDContext"/>.</param>
-        public FirmwareRepository(HDContext sb) : base(sb)
+        /// <param name="context">Контекст базы данных <see cref="HDContext"/>.</param>
+        public FirmwareRepository(HDContext context) : base(context)
         {
         }
 
